@@ -44,6 +44,11 @@ namespace ProjectFileConverter
             this.toolTip.SetToolTip(this.lblName, name);
         }
 
+        /// <summary>
+        /// The path of the file that this tag stands for.
+        /// </summary>
+        public string FilePath => (string)this.lblName.Tag;
+
         private void btnClose_Click(object sender, EventArgs e)
         {
             Control parent = this.Parent;
@@ -54,7 +59,7 @@ namespace ProjectFileConverter
         }
 
         // CloseLabelを並び変える
-        private void Sort(Control parent)
+        public void Sort(Control parent)
         {
             int locationX = 0;
             int locationY = 0;
