@@ -41,7 +41,7 @@ namespace ProjectFileConverter
             ProjectFileConverterUtility.CreateXml<MGProjectFileParameter>(parameterFile, parameter);
 
             // FileVersionInfo
-            Console.WriteLine(Assembly.GetEntryAssembly().Location ?? "");
+            Console.WriteLine(Assembly.GetEntryAssembly()?.Location ?? "");
             Console.WriteLine(exe);
             FileInfo fileInfo = new FileInfo(exe);
             Console.WriteLine(fileInfo.FullName);
