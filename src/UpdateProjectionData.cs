@@ -11,7 +11,7 @@ namespace ProjectFileConverter
 {
     public class UpdateProjectionData
     {
-        private const string BaseUrl = "https://projection-service.example/3dmg-api";
+        private readonly string BaseUrl = Properties.Settings.Default.ProjectionApiBaseUrl;
         private const string APIKey = "YOUR_API_KEY";
         private const string GEOID = "geoid";
         private const string PROJECTION = "proj";

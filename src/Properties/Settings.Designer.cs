@@ -11,5 +11,14 @@ namespace ProjectFileConverter.Properties {
                 return defaultInstance;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://projection-service.example/3dmg-api")]
+        public string ProjectionApiBaseUrl {
+            get {
+                return ((string)(this["ProjectionApiBaseUrl"]));
+            }
+        }
     }
 }
