@@ -27,14 +27,6 @@ namespace ProjectFileConverter.Tests
             };
         }
 
-        private static string WriteFile(string directory, string name, string text)
-        {
-            var path = Path.Combine(directory, "input", name);
-            Directory.CreateDirectory(Path.GetDirectoryName(path));
-            File.WriteAllText(path, text);
-            return path;
-        }
-
         [Fact]
         public void CreateProjectFile_EveryKindOfFile_WritesRpz()
         {
@@ -42,13 +34,13 @@ namespace ProjectFileConverter.Tests
             var directory = FcModuleTests.NewDirectory();
             var files = new[]
             {
-                WriteFile(directory, "design.xml", FcModuleTests.CommaLandXml),
-                WriteFile(directory, "plan.dxf", FcModuleTests.Dxf2000),
-                WriteFile(directory, "survey.tn3", FcModuleTests.CommaLandXml),
-                WriteFile(directory, "control.gc3", FcModuleTests.CommaLandXml),
-                WriteFile(directory, "lines.ln3", FcModuleTests.Dxf2000),
-                WriteFile(directory, "project.tp3", FcModuleTests.CommaLandXml),
-                WriteFile(directory, "notes.txt", "notes"),
+                FcModuleTests.WriteFile(directory, "design.xml", FcModuleTests.CommaLandXml),
+                FcModuleTests.WriteFile(directory, "plan.dxf", FcModuleTests.Dxf2000),
+                FcModuleTests.WriteFile(directory, "survey.tn3", FcModuleTests.CommaLandXml),
+                FcModuleTests.WriteFile(directory, "control.gc3", FcModuleTests.CommaLandXml),
+                FcModuleTests.WriteFile(directory, "lines.ln3", FcModuleTests.Dxf2000),
+                FcModuleTests.WriteFile(directory, "project.tp3", FcModuleTests.CommaLandXml),
+                FcModuleTests.WriteFile(directory, "notes.txt", "notes"),
             };
             var request = NewRequest(directory, files);
 
@@ -79,7 +71,7 @@ namespace ProjectFileConverter.Tests
         {
             var directory = FcModuleTests.NewDirectory();
             var xml = "<?xml version=\"1.0\"?>\n<LandXML xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns=\"http://www.landxml.org/schema/LandXML-1.2\">\n<CgPoints/>\n</LandXML>\n";
-            var request = NewRequest(directory, new[] { WriteFile(directory, "empty.xml", xml) });
+            var request = NewRequest(directory, new[] { FcModuleTests.WriteFile(directory, "empty.xml", xml) });
 
             var result = new ExternalModules().CreateProjectFile(request, new CancellationTokenSource());
 
@@ -93,7 +85,7 @@ namespace ProjectFileConverter.Tests
         public void CreateProjectFile_CancelledToken_ReturnsCancel()
         {
             var directory = FcModuleTests.NewDirectory();
-            var request = NewRequest(directory, new[] { WriteFile(directory, "notes.txt", "notes") });
+            var request = NewRequest(directory, new[] { FcModuleTests.WriteFile(directory, "notes.txt", "notes") });
             var cancellationTokenSource = new CancellationTokenSource();
             cancellationTokenSource.Cancel();
 
@@ -107,7 +99,7 @@ namespace ProjectFileConverter.Tests
         public void CreateProjectFile_ExistingRpz_ReturnsFail()
         {
             var directory = FcModuleTests.NewDirectory();
-            var request = NewRequest(directory, new[] { WriteFile(directory, "notes.txt", "notes") });
+            var request = NewRequest(directory, new[] { FcModuleTests.WriteFile(directory, "notes.txt", "notes") });
             File.WriteAllText(request.RpzFile, "old");
 
             var result = new ExternalModules().CreateProjectFile(request, new CancellationTokenSource());

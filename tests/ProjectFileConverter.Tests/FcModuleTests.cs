@@ -44,7 +44,7 @@ namespace ProjectFileConverter.Tests
             return Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "ProjectFileConverter.Tests", Guid.NewGuid().ToString())).FullName;
         }
 
-        private static string WriteFile(string directory, string name, string text)
+        internal static string WriteFile(string directory, string name, string text)
         {
             var path = Path.Combine(directory, name);
             File.WriteAllText(path, text);
