@@ -32,7 +32,16 @@ namespace ProjectFileConverter
                 // ConvertCalture reassigns the thread's CurrentCulture several times; the returned
                 // document must be serialized afterwards so numbers are written in the restored
                 // local format.
-                var resoult = ConvertCalture(src, newCulture, gc3);
+                (LandXMLDocumentString doc, int errorCode) resoult;
+                try
+                {
+                    resoult = ConvertCalture(src, newCulture, gc3);
+                }
+                finally
+                {
+                    // A value that fails to parse leaves the detected culture set; restore it.
+                    CultureInfo.CurrentCulture = currentCulture;
+                }
                 if (resoult.errorCode == 0)
                 {
                     XmlSerializer serializer = new XmlSerializer(typeof(LandXMLDocumentString));
@@ -90,10 +99,11 @@ namespace ProjectFileConverter
                             culture = new CultureInfo("ja-jp");
                         }
                         double dbl;
-                        // Stops at the first token that parses as a number in the chosen culture;
-                        // text such as a name keeps the scan going, so the last guess is returned
-                        // if no number is found.
-                        if (double.TryParse(tmp[0], NumberStyles.Any, culture, out dbl))
+                        // Stops at the first token with a separator that parses as a number in the
+                        // chosen culture; an integer such as "100" shows no separator, and text
+                        // such as a name keeps the scan going too, so the last guess is returned
+                        // if no such number is found.
+                        if ((tmp[0].Contains(",") || tmp[0].Contains(".")) && double.TryParse(tmp[0], NumberStyles.Any, culture, out dbl))
                         {
                             break;
                         }
@@ -127,6 +137,12 @@ namespace ProjectFileConverter
                         // declares, or XmlSerializer rejects the document.
                         if (s.StartsWith("<LandXML"))
                         {
+                            if (!s.Contains("xmlns:xsi="))
+                            {
+                                // The xsi prefix added below must be declared.
+                                s = s.Replace(">",
+                                    " xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\">");
+                            }
                             if (!s.Contains("xsi:schemaLocation="))
                             {
                                 // Replace changes every '>' on the line, so this assumes the
@@ -167,12 +183,17 @@ namespace ProjectFileConverter
                 writer.WriteLine(text);
             }
 
-            using (var reader = new StreamReader(file + ".xml"))
+            try
             {
-                doc = (LandXMLDocumentString)serializer.Deserialize(reader);
+                using (var reader = new StreamReader(file + ".xml"))
+                {
+                    doc = (LandXMLDocumentString)serializer.Deserialize(reader);
+                }
             }
-
-            File.Delete(file + ".xml");
+            finally
+            {
+                File.Delete(file + ".xml");
+            }
 
             return doc;
         }
@@ -282,7 +303,7 @@ namespace ProjectFileConverter
                                     p.Id = pnts.Id.ToString();
                                     // Point text such as "10,5 20,25 3,0" is re-formatted number
                                     // by number, e.g. to "10.5 20.25 3.0" under a '.' culture.
-                                    p.Value = DecimalStringToString(current, system, pnts.Value.Trim().Split(' '));
+                                    p.Value = DecimalStringToString(current, system, pnts.Value.Trim().Split((char[])null, StringSplitOptions.RemoveEmptyEntries));
                                     resultPnts.Add(p);
                                 }
                                 surface.definition.pnts = new PntsString();
@@ -349,9 +370,8 @@ namespace ProjectFileConverter
                     tmpCpoint.Latitude = DecimalStringToString(current, system, cpoint.Latitude);
                     tmpCpoint.Longitude = DecimalStringToString(current, system, cpoint.Longitude);
                     tmpCpoint.EllipsoidHeight = DecimalStringToString(current, system, cpoint.EllipsoidHeight);
-                    // The point text is split on single spaces after trimming, so a double space
-                    // inside it yields an empty token that decimal.Parse rejects.
-                    tmpCpoint.Value = DecimalStringToString(current, system, cpoint.Value.Trim().Split(' '));
+                    // The point text is split on any run of spaces, tabs or line breaks.
+                    tmpCpoint.Value = DecimalStringToString(current, system, cpoint.Value.Trim().Split((char[])null, StringSplitOptions.RemoveEmptyEntries));
                     resultCgPoint.Add(tmpCpoint);
                 }
                 landXML.cgPoints.CgPoint = resultCgPoint.ToArray();

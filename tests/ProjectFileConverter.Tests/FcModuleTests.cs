@@ -76,6 +76,34 @@ namespace ProjectFileConverter.Tests
             Assert.Empty(document.Descendants(LandXml + "CoordinateSystem"));
         }
 
+        [Theory]
+        // The first number has no separator, so the commas later on decide the culture.
+        [InlineData("<CgPoint name=\"P0\">100 200 10</CgPoint>\n<CgPoint name=\"P1\">100,5 200,25 10,125</CgPoint>", "100 200 10|100.5 200.25 10.125")]
+        // Numbers separated by double spaces, a tab and a line break.
+        [InlineData("<CgPoint name=\"P1\">100,5  200,25\t10,125</CgPoint>\n<CgPoint name=\"P2\">1,5\n2,5 3,5</CgPoint>", "100.5 200.25 10.125|1.5 2.5 3.5")]
+        public void Execute_CommaPointText_WritesDecimalPoints(string cgPoints, string expected)
+        {
+            CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
+            var directory = NewDirectory();
+            var output = Path.Combine(directory, "out");
+            var xml = "<?xml version=\"1.0\"?>\n<LandXML xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns=\"http://www.landxml.org/schema/LandXML-1.2\">\n<CgPoints name=\"pts\">\n"
+                + cgPoints + "\n</CgPoints>\n</LandXML>\n";
+
+            Assert.Equal(0, Execute(WriteFile(directory, "points.xml", xml), output));
+
+            var document = XDocument.Load(Directory.GetFiles(output).Single());
+            Assert.Equal(expected.Split('|'), document.Descendants(LandXml + "CgPoint").Select(x => x.Value));
+        }
+
+        [Fact]
+        public void Execute_LandXmlRootWithoutXsi_Converts()
+        {
+            var directory = NewDirectory();
+            var xml = "<?xml version=\"1.0\"?>\n<LandXML xmlns=\"http://www.landxml.org/schema/LandXML-1.2\" version=\"1.2\">\n<CgPoints name=\"pts\">\n<CgPoint name=\"P1\">1.5 2.5 3.5</CgPoint>\n</CgPoints>\n</LandXML>\n";
+
+            Assert.Equal(0, Execute(WriteFile(directory, "plain.xml", xml), Path.Combine(directory, "out")));
+        }
+
         [Fact]
         public void ChangeCultureInfo_Gc3_KeepsCoordinateSystemAndDropsSurfaces()
         {
