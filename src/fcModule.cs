@@ -85,15 +85,16 @@ namespace ProjectFileConverter
 
                     var projectFileName = Path.GetFileNameWithoutExtension(temporaryFilePath);
                     // Each output is optional: only the files the converter produced are copied.
-                    // returnCode keeps the result of the last ChangeCultureInfo call, so a TN3
-                    // failure is hidden when the GC3 step succeeds.
+                    // returnCode keeps the first failing ChangeCultureInfo result, so a TN3
+                    // failure is not hidden when the GC3 step succeeds.
                     if (File.Exists(Path.Combine(futureDirectoryPath, "LandXml", projectFileName + "_TN3.xml"))){
                         returnCode = ChangeCultureInfo(Path.Combine(Path.Combine(futureDirectoryPath, "LandXml"), projectFileName + "_TN3.xml"), Path.Combine(outputDirectoryPath, projectFileName + "_TN3.xml"));
                     }
                     if (File.Exists(Path.Combine(futureDirectoryPath, "LandXml", projectFileName + "_GC3.xml"))){
                         // The gc3 flag is passed only for GC3-derived LandXML, for both this path
                         // and the .gc3 case.
-                        returnCode = ChangeCultureInfo(Path.Combine(futureDirectoryPath, "LandXml", projectFileName + "_GC3.xml"), Path.Combine(outputDirectoryPath, projectFileName + "_GC3.xml"), true);
+                        var gc3ReturnCode = ChangeCultureInfo(Path.Combine(futureDirectoryPath, "LandXml", projectFileName + "_GC3.xml"), Path.Combine(outputDirectoryPath, projectFileName + "_GC3.xml"), true);
+                        if (returnCode == 0) returnCode = gc3ReturnCode;
                     }
                     if (File.Exists(Path.Combine(futureDirectoryPath, "DXF", projectFileName + ".dxf"))){
                         File.Copy(Path.Combine(futureDirectoryPath, "DXF", projectFileName + ".dxf"), Path.Combine(outputDirectoryPath, projectFileName + ".dxf"), true);
@@ -513,38 +514,42 @@ namespace ProjectFileConverter
             public ReferencePoint(IEnumerable<string> fields)
             {
                 var currentCultureInfo = CultureInfo.CurrentCulture;
-                // A comma in any of fields 2..8 switches to fr-CA parsing and a period switches to
-                // ja-jp; the last field that matches wins, so a row mixing both separators is
-                // parsed by whichever appears later. A null field here throws, because Contains is
-                // called on the ElementAtOrDefault result.
-                for (int i = 2; i < 9; i++)
+                try
                 {
-                    if (fields.ElementAtOrDefault(i).Contains(","))
+                    // A comma in any of fields 2..8 switches to fr-CA parsing and a period switches to
+                    // ja-jp; the last field that matches wins, so a row mixing both separators is
+                    // parsed by whichever appears later. A null field here throws, because Contains is
+                    // called on the ElementAtOrDefault result.
+                    for (int i = 2; i < 9; i++)
                     {
-                        CultureInfo.CurrentCulture = new CultureInfo("fr-CA");
+                        if (fields.ElementAtOrDefault(i).Contains(","))
+                        {
+                            CultureInfo.CurrentCulture = new CultureInfo("fr-CA");
+                        }
+                        else if (fields.ElementAtOrDefault(i).Contains("."))
+                        {
+                            CultureInfo.CurrentCulture = new CultureInfo("ja-jp");
+                        }
                     }
-                    else if (fields.ElementAtOrDefault(i).Contains("."))
-                    {
-                        CultureInfo.CurrentCulture = new CultureInfo("ja-jp");
-                    }
+
+                    Name = fields.ElementAtOrDefault(0);
+                    Remark = fields.ElementAtOrDefault(1);
+                    Latitude = fields.ElementAtOrDefault(2).ToDouble();
+                    Longitude = fields.ElementAtOrDefault(3).ToDouble();
+                    EllipsoidHeight = fields.ElementAtOrDefault(4).ToDouble();
+                    Y = fields.ElementAtOrDefault(5).ToDouble();
+                    X = fields.ElementAtOrDefault(6).ToDouble();
+                    Z = fields.ElementAtOrDefault(7).ToDouble();
+                    // Only the exact string "1" counts as true; "true", " 1" or a missing field all
+                    // give false.
+                    IsHorizontalLocalizationUse = fields.ElementAtOrDefault(8) == "1";
+                    IsVerticalLocalizationUse = fields.ElementAtOrDefault(9) == "1";
                 }
-
-                Name = fields.ElementAtOrDefault(0);
-                Remark = fields.ElementAtOrDefault(1);
-                Latitude = fields.ElementAtOrDefault(2).ToDouble();
-                Longitude = fields.ElementAtOrDefault(3).ToDouble();
-                EllipsoidHeight = fields.ElementAtOrDefault(4).ToDouble();
-                Y = fields.ElementAtOrDefault(5).ToDouble();
-                X = fields.ElementAtOrDefault(6).ToDouble();
-                Z = fields.ElementAtOrDefault(7).ToDouble();
-                // Only the exact string "1" counts as true; "true", " 1" or a missing field all
-                // give false.
-                IsHorizontalLocalizationUse = fields.ElementAtOrDefault(8) == "1";
-                IsVerticalLocalizationUse = fields.ElementAtOrDefault(9) == "1";
-
-                // The caller's culture is restored only when no exception was thrown above; if a
-                // field fails to parse, the thread is left on the culture chosen in the loop.
-                CultureInfo.CurrentCulture = currentCultureInfo;
+                finally
+                {
+                    // The caller's culture is restored also when a field fails to parse.
+                    CultureInfo.CurrentCulture = currentCultureInfo;
+                }
             }
             public string Name { get; private set; }
             public string Remark { get; private set; }

@@ -134,6 +134,16 @@ namespace ProjectFileConverter.Tests
         }
 
         [Fact]
+        public void Execute_Tp3WhoseTn3OutputFails_ReturnsTheTn3Error()
+        {
+            // Tn3 conversion reads the surface and fails on its point; Gc3 conversion drops surfaces and succeeds.
+            var directory = NewDirectory();
+            var xml = CommaLandXml.Replace("<P id=\"1\">1,5 2,5 3,5</P>", "<P id=\"1\">1,5 2,5 z</P>");
+
+            Assert.Equal(-100, Execute(WriteFile(directory, "project.tp3", xml), Path.Combine(directory, "out")));
+        }
+
+        [Fact]
         public void Execute_DxfInFeet_WritesInsUnits2()
         {
             var directory = NewDirectory();
