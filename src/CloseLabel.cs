@@ -25,8 +25,9 @@ namespace ProjectFileConverter
             this.lblName.Tag = path;
             if (CloseLabel.enc.GetByteCount(name) > 50)
             {
-                // 46 bytes plus "..." keeps the text at 49 bytes, under the 50-byte limit.
-                this.lblName.Text = CloseLabel.enc.GetString(CloseLabel.enc.GetBytes(name).Take(46).ToArray()) + "...";
+                // Whole characters up to 46 bytes plus "..." keep the text at 49 bytes at most, under
+                // the 50-byte limit, with no double-byte character cut in half.
+                this.lblName.Text = new string(name.TakeWhile((c, i) => CloseLabel.enc.GetByteCount(name.Substring(0, i + 1)) <= 46).ToArray()) + "...";
             }
             else
             {
