@@ -1,6 +1,7 @@
 // Stand-in for the netDxf library, which no package registry here serves.
 // It holds only what ProjectFileConverter calls: the version check, loading an ASCII DXF as
-// its group-code/value pairs, the HEADER's $INSUNITS and saving the pairs back.
+// its group-code/value pairs, the HEADER's $INSUNITS and saving the pairs back. The text is read
+// and written as ISO-8859-1, so every byte comes back as it was, in whatever code page the file has.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -49,7 +50,7 @@ namespace netDxf
         /// </summary>
         public static DxfDocument Load(string file)
         {
-            var lines = File.ReadAllLines(file);
+            var lines = File.ReadAllLines(file, Encoding.GetEncoding("ISO-8859-1"));
             if (lines.Length > 0 && lines[0].StartsWith("AutoCAD Binary DXF", StringComparison.Ordinal))
                 throw new InvalidDataException("Not an ASCII DXF file: " + file);
             var document = new DxfDocument();
@@ -81,7 +82,7 @@ namespace netDxf
                 pairs.Insert(end + 1, new KeyValuePair<string, string>(" 70", units));
             }
 
-            using (var writer = new StreamWriter(file, false, new UTF8Encoding(false)))
+            using (var writer = new StreamWriter(file, false, Encoding.GetEncoding("ISO-8859-1")))
             {
                 foreach (var pair in pairs)
                 {
