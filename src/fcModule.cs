@@ -604,7 +604,8 @@ namespace ProjectFileConverter
         /// <summary>
         /// Rewrites a text file line by line with the chosen line ending. A missing input leaves
         /// the output untouched, and an existing output is replaced. Every line, the last included,
-        /// gets a terminator, and the default encoding is used for both reading and writing.
+        /// gets a terminator. Reading and writing as ISO-8859-1 keeps every byte, so text in the
+        /// file's own code page (such as ANSI_932) is not lost.
         /// </summary>
         private static void ConvertEOL(string sInFilename, string sOutFilename, EOLCode enmEOLCode)
         {
@@ -617,8 +618,8 @@ namespace ProjectFileConverter
             StreamWriter sWriter = null;
             try
             {
-                sReader = new System.IO.StreamReader(sInFilename);
-                sWriter = new System.IO.StreamWriter(sOutFilename);
+                sReader = new System.IO.StreamReader(sInFilename, System.Text.Encoding.GetEncoding("ISO-8859-1"), false);
+                sWriter = new System.IO.StreamWriter(sOutFilename, false, System.Text.Encoding.GetEncoding("ISO-8859-1"));
                 string sText;
                 while ((sText = sReader.ReadLine()) != null)
                 {

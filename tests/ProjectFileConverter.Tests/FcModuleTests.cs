@@ -2,6 +2,7 @@ using System;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Xml.Linq;
 using System.Xml.Serialization;
 using Xunit;
@@ -149,12 +150,17 @@ namespace ProjectFileConverter.Tests
             var directory = NewDirectory();
             var output = Path.Combine(directory, "out");
 
-            Assert.Equal(0, Execute(WriteFile(directory, "plan.DXF", Dxf2000), output, "ft"));
+            // A layer name in the ANSI_932 code page of AutoCAD 2000 files.
+            var input = Path.Combine(directory, "plan.DXF");
+            File.WriteAllBytes(input, Encoding.GetEncoding(932).GetBytes(Dxf2000.Replace("  8\n0\n", "  8\n測量\n")));
 
-            var lines = File.ReadAllLines(Directory.GetFiles(output, "*.dxf").Single()).Select(x => x.Trim()).ToList();
+            Assert.Equal(0, Execute(input, output, "ft"));
+
+            var lines = File.ReadAllLines(Directory.GetFiles(output, "*.dxf").Single(), Encoding.GetEncoding(932)).Select(x => x.Trim()).ToList();
             var index = lines.IndexOf("$INSUNITS");
             Assert.Equal(new[] { "70", "2" }, lines.Skip(index + 1).Take(2));
             Assert.Contains("LINE", lines);
+            Assert.Contains("測量", lines);
         }
 
         [Fact]
