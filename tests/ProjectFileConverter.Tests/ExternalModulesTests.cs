@@ -70,7 +70,7 @@ namespace ProjectFileConverter.Tests
         public void CreateProjectFile_FileThatFails_ReturnsFailWithFcModuleMessage()
         {
             var directory = FcModuleTests.NewDirectory();
-            var xml = "<?xml version=\"1.0\"?>\n<LandXML xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns=\"http://www.landxml.org/schema/LandXML-1.2\">\n<CgPoints/>\n</LandXML>\n";
+            var xml = FcModuleTests.LandXmlWith("<CgPoints/>");
             var request = NewRequest(directory, new[] { FcModuleTests.WriteFile(directory, "empty.xml", xml) });
 
             var result = new ExternalModules().CreateProjectFile(request, new CancellationTokenSource());

@@ -40,6 +40,13 @@ namespace ProjectFileConverter.Tests
         internal const string Dxf2000 = "  0\nSECTION\n  2\nHEADER\n  9\n$ACADVER\n  1\nAC1015\n  9\n$INSUNITS\n 70\n     6\n  0\nENDSEC\n"
             + "  0\nSECTION\n  2\nENTITIES\n  0\nLINE\n  8\n0\n 10\n0.0\n 20\n0.0\n 11\n10.0\n 21\n5.0\n  0\nENDSEC\n  0\nEOF\n";
 
+        // A LandXML document around the given elements, its root declaring xsi and the LandXML namespace.
+        internal static string LandXmlWith(string body)
+        {
+            return "<?xml version=\"1.0\"?>\n<LandXML xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns=\"http://www.landxml.org/schema/LandXML-1.2\">\n"
+                + body + "\n</LandXML>\n";
+        }
+
         internal static string NewDirectory()
         {
             return Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "ProjectFileConverter.Tests", Guid.NewGuid().ToString())).FullName;
@@ -87,8 +94,7 @@ namespace ProjectFileConverter.Tests
             CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
             var directory = NewDirectory();
             var output = Path.Combine(directory, "out");
-            var xml = "<?xml version=\"1.0\"?>\n<LandXML xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns=\"http://www.landxml.org/schema/LandXML-1.2\">\n<CgPoints name=\"pts\">\n"
-                + cgPoints + "\n</CgPoints>\n</LandXML>\n";
+            var xml = LandXmlWith("<CgPoints name=\"pts\">\n" + cgPoints + "\n</CgPoints>");
 
             Assert.Equal(0, Execute(WriteFile(directory, "points.xml", xml), output));
 
@@ -128,8 +134,7 @@ namespace ProjectFileConverter.Tests
         public void Execute_BadLandXml_ReturnsParserCode(string cgPoints, int expected)
         {
             var directory = NewDirectory();
-            var xml = "<?xml version=\"1.0\"?>\n<LandXML xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns=\"http://www.landxml.org/schema/LandXML-1.2\">\n"
-                + cgPoints + "\n</LandXML>\n";
+            var xml = LandXmlWith(cgPoints);
 
             Assert.Equal(expected, Execute(WriteFile(directory, "bad.xml", xml), Path.Combine(directory, "out")));
         }
