@@ -15,6 +15,9 @@ namespace netDxf
     {
         private const string BinarySentinel = "AutoCAD Binary DXF\r\n\u001a\0";
 
+        // One char a byte, so text read and written with it keeps every byte.
+        private static readonly Encoding Latin1 = Encoding.GetEncoding("ISO-8859-1");
+
         // Each pair keeps its group-code line and its value line as read.
         private readonly List<KeyValuePair<string, string>> pairs = new List<KeyValuePair<string, string>>();
 
@@ -25,7 +28,7 @@ namespace netDxf
         /// </summary>
         public static DxfVersion CheckDxfFileVersion(string file, out bool isBinary)
         {
-            var text = Encoding.GetEncoding("ISO-8859-1").GetString(File.ReadAllBytes(file));
+            var text = Latin1.GetString(File.ReadAllBytes(file));
             isBinary = text.StartsWith(BinarySentinel, StringComparison.Ordinal);
             var index = text.IndexOf("$ACADVER", StringComparison.Ordinal);
             if (index < 0) return DxfVersion.Unknown;
@@ -50,7 +53,7 @@ namespace netDxf
         /// </summary>
         public static DxfDocument Load(string file)
         {
-            var lines = File.ReadAllLines(file, Encoding.GetEncoding("ISO-8859-1"));
+            var lines = File.ReadAllLines(file, Latin1);
             if (lines.Length > 0 && lines[0].StartsWith("AutoCAD Binary DXF", StringComparison.Ordinal))
                 throw new InvalidDataException("Not an ASCII DXF file: " + file);
             var document = new DxfDocument();
@@ -82,7 +85,7 @@ namespace netDxf
                 pairs.Insert(end + 1, new KeyValuePair<string, string>(" 70", units));
             }
 
-            using (var writer = new StreamWriter(file, false, Encoding.GetEncoding("ISO-8859-1")))
+            using (var writer = new StreamWriter(file, false, Latin1))
             {
                 foreach (var pair in pairs)
                 {
