@@ -6,7 +6,7 @@ namespace ProjectFileConverter
 {
     /// <summary>
     /// The Serializable attribute does not affect XmlSerializer output; the XmlRoot and XmlType
-    /// namespaces must match the xmlns that CultureDeserlialize adds.
+    /// namespaces must match the xmlns that CultureDeserialize adds.
     /// </summary>
     [Serializable]
     [XmlType(AnonymousType = true, Namespace = "http://www.landxml.org/schema/LandXML-1.2")]

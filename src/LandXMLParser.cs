@@ -9,7 +9,7 @@ using System.Globalization;
 namespace ProjectFileConverter
 {
     /// <summary>
-    /// lanxml parser
+    /// LandXML parser
     /// </summary>
     public class LandXMLParser
     {
@@ -17,10 +17,10 @@ namespace ProjectFileConverter
         /// change culture info
         /// テキスト要素を文字列型で展開するため、ロケールが異なる環境での読込に対応
         /// </summary>
-        public static int ChangeCultureInfo(string src, string dist, bool gc3 )
+        public static int ChangeCultureInfo(string src, string dest, bool gc3 )
         {
             // Returns 0 on success, -100 when the decimal separator could not be decided, or -101
-            // from ConvertCalture when CgPoints has no CgPoint elements; the output file is
+            // from ConvertCulture when CgPoints has no CgPoint elements; the output file is
             // written only for 0.
             CultureInfo currentCulture = CultureInfo.CurrentCulture;
             CultureInfo newCulture = CheckCulture(src);
@@ -29,29 +29,29 @@ namespace ProjectFileConverter
             // single separator convention can be chosen.
             if (newCulture != null)
             {
-                // ConvertCalture reassigns the thread's CurrentCulture several times; the returned
+                // ConvertCulture reassigns the thread's CurrentCulture several times; the returned
                 // document must be serialized afterwards so numbers are written in the restored
                 // local format.
-                (LandXMLDocumentString doc, int errorCode) resoult;
+                (LandXMLDocumentString doc, int errorCode) result;
                 try
                 {
-                    resoult = ConvertCalture(src, newCulture, gc3);
+                    result = ConvertCulture(src, newCulture, gc3);
                 }
                 finally
                 {
                     // A value that fails to parse leaves the detected culture set; restore it.
                     CultureInfo.CurrentCulture = currentCulture;
                 }
-                if (resoult.errorCode == 0)
+                if (result.errorCode == 0)
                 {
                     XmlSerializer serializer = new XmlSerializer(typeof(LandXMLDocumentString));
 
-                    using (var writer = new StreamWriter(dist))
+                    using (var writer = new StreamWriter(dest))
                     {
-                        serializer.Serialize(writer, resoult.doc);
+                        serializer.Serialize(writer, result.doc);
                     }
                 }
-                return resoult.errorCode;
+                return result.errorCode;
             }
             else
             {
@@ -114,9 +114,9 @@ namespace ProjectFileConverter
         }
 
         /// <summary>
-        /// CultureDeserlialize
+        /// CultureDeserialize
         /// </summary>
-        private static LandXMLDocumentString CultureDeserlialize(string file )
+        private static LandXMLDocumentString CultureDeserialize(string file )
         {
             XmlSerializer serializer = new XmlSerializer(typeof(LandXMLDocumentString));
 
@@ -199,15 +199,15 @@ namespace ProjectFileConverter
         }
 
         /// <summary>
-        /// Convert calture
+        /// Convert culture
         /// </summary>
-        private static (LandXMLDocumentString doc, int errorCode) ConvertCalture(string file, CultureInfo current, bool gc3)
+        private static (LandXMLDocumentString doc, int errorCode) ConvertCulture(string file, CultureInfo current, bool gc3)
         {
             CultureInfo currentCulture = CultureInfo.CurrentCulture;
             // The thread culture is set to the detected one during deserialization and then
             // restored.
             CultureInfo.CurrentCulture = current;
-            LandXMLDocumentString doc = CultureDeserlialize(file);
+            LandXMLDocumentString doc = CultureDeserialize(file);
             CultureInfo.CurrentCulture = currentCulture;
 
             int errorCode = 0;

@@ -133,12 +133,12 @@ namespace ProjectFileConverter
             return 0;
         }
 
-        private static int ChangeCultureInfo(string src, string dist, bool gc3 = false)
+        private static int ChangeCultureInfo(string src, string dest, bool gc3 = false)
         {
             int returnCode;
             try
             {
-                returnCode = LandXMLParser.ChangeCultureInfo(src, dist, gc3);
+                returnCode = LandXMLParser.ChangeCultureInfo(src, dest, gc3);
             }
             catch (Exception e)
             {
