@@ -223,10 +223,10 @@ namespace ProjectFileConverter
                 {
                     landXML.coordinateSystem = new LocalizationCoordinateSystemString
                     {
-                        Name = doc.coordinateSystem.Name == null ? null : doc.coordinateSystem.Name,
-                        HorizontalCoordinateSystemName = doc.coordinateSystem.HorizontalCoordinateSystemName == null ? null : doc.coordinateSystem.HorizontalCoordinateSystemName,
-                        HorizontalDatum = doc.coordinateSystem.HorizontalDatum == null ? null : doc.coordinateSystem.HorizontalDatum,
-                        VerticalDatum = doc.coordinateSystem.VerticalDatum == null ? null : doc.coordinateSystem.VerticalDatum,
+                        Name = doc.coordinateSystem.Name,
+                        HorizontalCoordinateSystemName = doc.coordinateSystem.HorizontalCoordinateSystemName,
+                        HorizontalDatum = doc.coordinateSystem.HorizontalDatum,
+                        VerticalDatum = doc.coordinateSystem.VerticalDatum,
                         OriginEast = DecimalStringToString(current, currentCulture, doc.coordinateSystem.OriginEast),
                         OriginNorth = DecimalStringToString(current, currentCulture, doc.coordinateSystem.OriginNorth),
                         OriginLatitude = DecimalStringToString(current, currentCulture, doc.coordinateSystem.OriginLatitude),
