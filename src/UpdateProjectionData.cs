@@ -17,7 +17,7 @@ namespace ProjectFileConverter
         private const string PROJECTION = "proj";
         private readonly string AppData;
 
-        private StringBuilder LogMeaasge;
+        private StringBuilder LogMessage;
         private readonly string LogPath = "ProjectFileConverter";
         private readonly string LogFile = string.Format("{0:YYYYMMdd}.log", DateTime.Now);
         public UpdateProjectionData()
@@ -31,15 +31,15 @@ namespace ProjectFileConverter
                 System.IO.Directory.CreateDirectory(LogPath);
             }
             LogFile = System.IO.Path.Combine(LogPath, string.Format("{0:yyyyMMdd}.log", DateTime.Now));
-            LogMeaasge = new StringBuilder(); ;
+            LogMessage = new StringBuilder();
         }
         private void AddLogMessage(string msg)
         {
             // Both fetch tasks append to the same buffer at the same time, so appends are
             // serialized.
-            lock (LogMeaasge)
+            lock (LogMessage)
             {
-                LogMeaasge.AppendLine(string.Format("{0:yyyy-MM-dd HH:mm:ss}\t{1}", DateTime.Now, msg));
+                LogMessage.AppendLine(string.Format("{0:yyyy-MM-dd HH:mm:ss}\t{1}", DateTime.Now, msg));
             }
         }
         private void LogWrite()
@@ -48,7 +48,7 @@ namespace ProjectFileConverter
             {
                 // The file opens in append mode. WriteLine adds a blank line after the buffer,
                 // which separates runs.
-                sw.WriteLine(LogMeaasge.ToString());
+                sw.WriteLine(LogMessage.ToString());
             }
         }
         /// <summary>
