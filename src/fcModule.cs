@@ -195,23 +195,17 @@ namespace ProjectFileConverter
 
         private static int ConvertTp3ToLandXML(string inputFilePath, string outputDirectory, string constructionDirectory, string gc3OutputDirectory, UnitOfLength unitOfLength)
         {
-            var batchFileName = (@"Exe\Tc\Tp3Converter.exe");
+            var batchFileName = @"Exe\Tc\Tp3Converter.exe";
             // The trailing "1" is a fixed fourth argument for the TP3 converter only.
             // gc3OutputDirectory and unitOfLength are accepted but not passed on.
             var arguments = $"\"{inputFilePath}\" \"{outputDirectory}\" \"{constructionDirectory}\" 1";
     
-            var result = ProjectFileConverterUtility.ExecuteBatch(batchFileName, arguments);
-            // Both branches return the converter's code; 0 means success.
-            if (result != 0) return result;
-
-            return result;
+            return ProjectFileConverterUtility.ExecuteBatch(batchFileName, arguments);
         }
 
         private static int ConvertTn3ToLandXML(string inputFilePath, string outputDirectory, string constructionDirectory)
         {
-            var landXMLFileName = Path.Combine(outputDirectory, Path.GetFileNameWithoutExtension(inputFilePath) + ".xml");
-
-            var batchFileName = (@"Exe\Tc\Tn3Converter.exe");
+            var batchFileName = @"Exe\Tc\Tn3Converter.exe";
             var arguments = $"\"{inputFilePath}\" \"{outputDirectory}\" \"{constructionDirectory}\"";
 
             return ProjectFileConverterUtility.ExecuteBatch(batchFileName, arguments);
@@ -219,16 +213,14 @@ namespace ProjectFileConverter
 
         private static int ConvertGc3ToLandXML(string inputFilePath, string outputDirectory, string constructionDirectory)
         {
-            var landXMLFileName = Path.Combine(outputDirectory, Path.GetFileNameWithoutExtension(inputFilePath) + ".txt");
-            var batchFileName = (@"Exe\Tc\Gc3Converter.exe");
+            var batchFileName = @"Exe\Tc\Gc3Converter.exe";
             var arguments = $"\"{inputFilePath}\" \"{outputDirectory}\" \"{constructionDirectory}\"";
             return ProjectFileConverterUtility.ExecuteBatch(batchFileName, arguments);
         }
 
         private static int ConvertLn3ToLandXML(string inputFilePath, string outputDirectory, string constructionDirectory)
         {
-            var outputFilePath = Path.Combine(outputDirectory, Path.GetFileNameWithoutExtension(inputFilePath) + ".txt");
-            var batchFileName = (@"Exe\Tc\Ln3Converter.exe");
+            var batchFileName = @"Exe\Tc\Ln3Converter.exe";
             var arguments = $"\"{inputFilePath}\" \"{outputDirectory}\" \"{constructionDirectory}\"";
             return ProjectFileConverterUtility.ExecuteBatch(batchFileName, arguments);
         }
