@@ -70,15 +70,15 @@ namespace ProjectFileConverter
                         unitOfLength);
                     if (returnCode != 0) return returnCode;
 
-                    string futureDirectoryPath = "";
+                    string converterOutputDirectoryPath = "";
                     var directories = Directory.GetDirectories(tempOutputDirectoryPath);
                     foreach(var directory in directories){
                         var subDirectories = Directory.GetDirectories(directory);
                         // Picks the first converter output folder that holds a LandXml or DXF
-                        // subfolder. If none qualifies, futureDirectoryPath stays empty and the
+                        // subfolder. If none qualifies, converterOutputDirectoryPath stays empty and the
                         // checks below resolve against the current directory.
                         if (subDirectories.Contains(Path.Combine(directory, "LandXml")) || subDirectories.Contains(Path.Combine(directory, "DXF"))){
-                            futureDirectoryPath = directory;
+                            converterOutputDirectoryPath = directory;
                             break;
                         }
                     }
@@ -87,17 +87,17 @@ namespace ProjectFileConverter
                     // Each output is optional: only the files the converter produced are copied.
                     // returnCode keeps the first failing ChangeCultureInfo result, so a TN3
                     // failure is not hidden when the GC3 step succeeds.
-                    if (File.Exists(Path.Combine(futureDirectoryPath, "LandXml", projectFileName + "_TN3.xml"))){
-                        returnCode = ChangeCultureInfo(Path.Combine(Path.Combine(futureDirectoryPath, "LandXml"), projectFileName + "_TN3.xml"), Path.Combine(outputDirectoryPath, projectFileName + "_TN3.xml"));
+                    if (File.Exists(Path.Combine(converterOutputDirectoryPath, "LandXml", projectFileName + "_TN3.xml"))){
+                        returnCode = ChangeCultureInfo(Path.Combine(Path.Combine(converterOutputDirectoryPath, "LandXml"), projectFileName + "_TN3.xml"), Path.Combine(outputDirectoryPath, projectFileName + "_TN3.xml"));
                     }
-                    if (File.Exists(Path.Combine(futureDirectoryPath, "LandXml", projectFileName + "_GC3.xml"))){
+                    if (File.Exists(Path.Combine(converterOutputDirectoryPath, "LandXml", projectFileName + "_GC3.xml"))){
                         // The gc3 flag is passed only for GC3-derived LandXML, for both this path
                         // and the .gc3 case.
-                        var gc3ReturnCode = ChangeCultureInfo(Path.Combine(futureDirectoryPath, "LandXml", projectFileName + "_GC3.xml"), Path.Combine(outputDirectoryPath, projectFileName + "_GC3.xml"), true);
+                        var gc3ReturnCode = ChangeCultureInfo(Path.Combine(converterOutputDirectoryPath, "LandXml", projectFileName + "_GC3.xml"), Path.Combine(outputDirectoryPath, projectFileName + "_GC3.xml"), true);
                         if (returnCode == 0) returnCode = gc3ReturnCode;
                     }
-                    if (File.Exists(Path.Combine(futureDirectoryPath, "DXF", projectFileName + ".dxf"))){
-                        File.Copy(Path.Combine(futureDirectoryPath, "DXF", projectFileName + ".dxf"), Path.Combine(outputDirectoryPath, projectFileName + ".dxf"), true);
+                    if (File.Exists(Path.Combine(converterOutputDirectoryPath, "DXF", projectFileName + ".dxf"))){
+                        File.Copy(Path.Combine(converterOutputDirectoryPath, "DXF", projectFileName + ".dxf"), Path.Combine(outputDirectoryPath, projectFileName + ".dxf"), true);
                     }
 
                     return returnCode;
